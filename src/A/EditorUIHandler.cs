@@ -1,0 +1,376 @@
+namespace A
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    internal class EditorUIHandler : MsHtmHstInterop.IDocHostUIHandler
+    {
+        private MouseEventHandler contextMenuShowing;
+        private KeyEventHandler keyUp;
+        private KeyEventHandler keyDown;
+        private KeyPressEventHandler keyPress;
+        private EventHandler flagsChanged;
+        private SelnoVo.HtmlEditor editor;
+        private MsHtmHstInterop.tagDOCHOSTUIFLAG flags;
+        private bool controlPressed;
+
+        public EditorUIHandler(SelnoVo.HtmlEditor editor)
+        {
+            this.editor = editor;
+            if (editor.Browser.Document != null)
+            {
+                MsHtmHstInterop.ICustomDoc document = (MsHtmHstInterop.ICustomDoc) editor.Browser.Document;
+                document.SetUIHandler(this);
+            }
+        }
+
+        internal void Release()
+        {
+            if (this.editor != null)
+            {
+                this.editor.Dispose();
+                this.editor = null;
+            }
+        }
+
+        private void OnShowContextMenu(int x, int y)
+        {
+            if (this.contextMenuShowing != null)
+            {
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Right, 1, x, y, 0);
+                this.contextMenuShowing(this, e);
+            }
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.EnableModeless(int enable)
+        {
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.FilterDataObject(MsHtmHstInterop.IDataObject dataObject, out MsHtmHstInterop.IDataObject dataObjectOut)
+        {
+            dataObjectOut = null;
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.GetDropTarget(MsHtmHstInterop.IDropTarget dropTarget, out MsHtmHstInterop.IDropTarget dropTargetOut)
+        {
+            dropTargetOut = null;
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.GetExternal(out object external)
+        {
+            external = null;
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.GetHostInfo(ref MsHtmHstInterop._DOCHOSTUIINFO info)
+        {
+            info.dwFlags = (uint) this.flags;
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.GetOptionKeyPath(out string key, uint reserved)
+        {
+            key = null;
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.HideUI()
+        {
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.OnDocWindowActivate(int activate)
+        {
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.OnFrameWindowActivate(int activate)
+        {
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.ResizeBorder(ref MsHtmHstInterop.tagRECT border, MsHtmHstInterop.IOleInPlaceUIWindow uiWindow, int frameWindow)
+        {
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.ShowContextMenu(uint id, ref MsHtmHstInterop.tagPOINT point, object commandTarget, object dispatch)
+        {
+            this.OnShowContextMenu(point.x, point.y);
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.ShowUI(uint id, MsHtmHstInterop.IOleInPlaceActiveObject activeObject, MsHtmHstInterop.IOleCommandTarget commandTarget, MsHtmHstInterop.IOleInPlaceFrame frame, MsHtmHstInterop.IOleInPlaceUIWindow uiWindow)
+        {
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.TranslateAccelerator(ref MsHtmHstInterop.tagMSG msg, ref Guid group, uint commandId)
+        {
+            switch (msg.message)
+            {
+                case 0x100:
+                    if (msg.wParam == 0x11)
+                    {
+                        this.controlPressed = true;
+                    }
+                    if (this.controlPressed && (msg.wParam == 0x58))
+                    {
+                        if (!this.editor.canCopyPasteNormally)
+                        {
+                            this.editor.Cut();
+                            return;
+                        }
+                    }
+                    if (this.controlPressed && (msg.wParam == 0x43))
+                    {
+                        if (!this.editor.canCopyPasteNormally)
+                        {
+                            this.editor.Copy();
+                            return;
+                        }
+                    }
+                    if (this.controlPressed && (msg.wParam == 0x56))
+                    {
+                        if (!this.editor.canCopyPasteNormally)
+                        {
+                            this.editor.Paste(true);
+                            return;
+                        }
+                    }
+                    this.OnKeyDown((Keys) ((int) msg.wParam));
+                    break;
+
+                case 0x101:
+                    if (msg.wParam == 0x11)
+                    {
+                        this.controlPressed = false;
+                        this.editor.c81ea4d95c14bfdbaaed96fbbfe883ad5();
+                    }
+                    this.OnKeyUp((Keys) ((int) msg.wParam));
+                    this.OnKeyPress(Convert.ToChar(msg.wParam));
+                    if (this.editor != null)
+                    {
+                        this.editor.cd35904ba0ad099a142caee79f7910f2d();
+                    }
+                    break;
+
+                default:
+                    break;
+            }
+            throw new COMException("", 1);
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.TranslateUrl(uint translate, ref ushort url, IntPtr urlOut)
+        {
+        }
+
+        void MsHtmHstInterop.IDocHostUIHandler.UpdateUI()
+        {
+        }
+
+        private void OnKeyDown(Keys keys)
+        {
+            if (this.editor.ActiveControl != this.editor.c02dc1d07b9dbea99687f4bf699fa631c)
+            {
+                this.editor.c02dc1d07b9dbea99687f4bf699fa631c.Focus();
+                this.editor.c8f16a911b898f8623f04bf714e2b5e6a.focus();
+            }
+            if (this.keyDown != null)
+            {
+                KeyEventArgs e = new KeyEventArgs(keys);
+                this.keyDown(this, e);
+            }
+        }
+
+        private void OnKeyPress(char keyChar)
+        {
+            if (this.editor.ActiveControl != this.editor.c02dc1d07b9dbea99687f4bf699fa631c)
+            {
+                bool flag = this.editor.c02dc1d07b9dbea99687f4bf699fa631c.Focus();
+                this.editor.c8f16a911b898f8623f04bf714e2b5e6a.focus();
+            }
+            if (this.keyPress != null)
+            {
+                KeyPressEventArgs e = new KeyPressEventArgs(keyChar);
+                this.keyPress(this, e);
+            }
+        }
+
+        private void OnKeyUp(Keys keys)
+        {
+            if (this.keyUp != null)
+            {
+                KeyEventArgs e = new KeyEventArgs(keys);
+                this.keyUp(this, e);
+            }
+        }
+
+        public event MouseEventHandler ContextMenuShowing
+        {
+            add
+            {
+                MouseEventHandler current = this.contextMenuShowing;
+                while (true)
+                {
+                    MouseEventHandler objA = current;
+                    object obj2 = Delegate.Combine(objA, value);
+                    current = Interlocked.CompareExchange<MouseEventHandler>(ref this.contextMenuShowing, (MouseEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+            remove
+            {
+                MouseEventHandler current = this.contextMenuShowing;
+                while (true)
+                {
+                    MouseEventHandler objA = current;
+                    object obj2 = Delegate.Remove(objA, value);
+                    current = Interlocked.CompareExchange<MouseEventHandler>(ref this.contextMenuShowing, (MouseEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+        }
+
+        public event KeyEventHandler KeyUp
+        {
+            add
+            {
+                KeyEventHandler current = this.keyUp;
+                while (true)
+                {
+                    KeyEventHandler objA = current;
+                    object obj2 = Delegate.Combine(objA, value);
+                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyUp, (KeyEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+            remove
+            {
+                KeyEventHandler current = this.keyUp;
+                while (true)
+                {
+                    KeyEventHandler objA = current;
+                    object obj2 = Delegate.Remove(objA, value);
+                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyUp, (KeyEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+        }
+
+        public event KeyEventHandler KeyDown
+        {
+            add
+            {
+                KeyEventHandler current = this.keyDown;
+                while (true)
+                {
+                    KeyEventHandler objA = current;
+                    object obj2 = Delegate.Combine(objA, value);
+                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyDown, (KeyEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+            remove
+            {
+                KeyEventHandler current = this.keyDown;
+                while (true)
+                {
+                    KeyEventHandler objA = current;
+                    object obj2 = Delegate.Remove(objA, value);
+                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyDown, (KeyEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+        }
+
+        public event KeyPressEventHandler KeyPress
+        {
+            add
+            {
+                KeyPressEventHandler current = this.keyPress;
+                while (true)
+                {
+                    KeyPressEventHandler objA = current;
+                    object obj2 = Delegate.Combine(objA, value);
+                    current = Interlocked.CompareExchange<KeyPressEventHandler>(ref this.keyPress, (KeyPressEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+            remove
+            {
+                KeyPressEventHandler current = this.keyPress;
+                while (true)
+                {
+                    KeyPressEventHandler objA = current;
+                    object obj2 = Delegate.Remove(objA, value);
+                    current = Interlocked.CompareExchange<KeyPressEventHandler>(ref this.keyPress, (KeyPressEventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+        }
+
+        public event EventHandler FlagsChanged
+        {
+            add
+            {
+                EventHandler current = this.flagsChanged;
+                while (true)
+                {
+                    EventHandler objA = current;
+                    object obj2 = Delegate.Combine(objA, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.flagsChanged, (EventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+            remove
+            {
+                EventHandler current = this.flagsChanged;
+                while (true)
+                {
+                    EventHandler objA = current;
+                    object obj2 = Delegate.Remove(objA, value);
+                    current = Interlocked.CompareExchange<EventHandler>(ref this.flagsChanged, (EventHandler) obj2, objA);
+                    if (ReferenceEquals(current, objA))
+                    {
+                        return;
+                    }
+                }
+            }
+        }
+
+        public MsHtmHstInterop.tagDOCHOSTUIFLAG Flags
+        {
+            get => 
+                this.flags;
+            set
+            {
+                this.flags = value;
+                if (this.flagsChanged != null)
+                {
+                    this.flagsChanged(this, EventArgs.Empty);
+                }
+            }
+        }
+    }
+}
