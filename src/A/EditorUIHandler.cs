@@ -138,13 +138,13 @@ namespace A
                     if (msg.wParam == 0x11)
                     {
                         this.controlPressed = false;
-                        this.editor.c81ea4d95c14bfdbaaed96fbbfe883ad5();
+                        this.editor.Paste_after_close();
                     }
                     this.OnKeyUp((Keys) ((int) msg.wParam));
                     this.OnKeyPress(Convert.ToChar(msg.wParam));
                     if (this.editor != null)
                     {
-                        this.editor.cd35904ba0ad099a142caee79f7910f2d();
+                        this.editor.OnCheckHighlighter();
                     }
                     break;
 
@@ -164,10 +164,10 @@ namespace A
 
         private void OnKeyDown(Keys keys)
         {
-            if (this.editor.ActiveControl != this.editor.c02dc1d07b9dbea99687f4bf699fa631c)
+            if (this.editor.ActiveControl != this.editor.htmlHost)
             {
-                this.editor.c02dc1d07b9dbea99687f4bf699fa631c.Focus();
-                this.editor.c8f16a911b898f8623f04bf714e2b5e6a.focus();
+                this.editor.htmlHost.Focus();
+                this.editor.html.focus();
             }
             if (this.keyDown != null)
             {
@@ -178,10 +178,10 @@ namespace A
 
         private void OnKeyPress(char keyChar)
         {
-            if (this.editor.ActiveControl != this.editor.c02dc1d07b9dbea99687f4bf699fa631c)
+            if (this.editor.ActiveControl != this.editor.htmlHost)
             {
-                bool flag = this.editor.c02dc1d07b9dbea99687f4bf699fa631c.Focus();
-                this.editor.c8f16a911b898f8623f04bf714e2b5e6a.focus();
+                bool flag = this.editor.htmlHost.Focus();
+                this.editor.html.focus();
             }
             if (this.keyPress != null)
             {

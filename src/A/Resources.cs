@@ -1,4 +1,4 @@
-namespace A
+namespace SelnoVo.Properties
 {
     using System.CodeDom.Compiler;
     using System.ComponentModel;
