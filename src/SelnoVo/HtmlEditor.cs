@@ -38,7 +38,7 @@ namespace SelnoVo
 
         internal HTMLDocumentClass html;
         private int _borderWidth = 0;
-        private ComCtlWrapper _controlWrapper = null;
+        private A.EditorUIHandler _controlWrapper = null;
         private ToolStripRenderMode _renderMode;
         private FontFamily[] _fonts;
 
@@ -64,6 +64,20 @@ namespace SelnoVo
         public event EventHandler CheckHighlighter;
 
         #endregion
+
+        public HtmlEditor()
+        {
+            InitializeComponent();
+            htmlHost.Navigate("about:blank");
+            if (!this.DesignMode)
+            {
+                _controlWrapper = new A.EditorUIHandler(this);
+                _controlWrapper.FlagsChanged += new EventHandler(_controlWrapper_SmartScrollbar);
+                _controlWrapper.ContextMenuShowing += new MouseEventHandler(_controlWrapper_MouseDown);
+                _controlWrapper.KeyUp += new KeyEventHandler(_controlWrapper_OnKeyUp);
+                _controlWrapper.KeyDown += new KeyEventHandler(_controlWrapper_OnKeyDown);
+            }
+        }
 
         #region private method
 
@@ -664,6 +678,7 @@ namespace SelnoVo
         }
         private void btnToggleDesignMode_Click(object sender, EventArgs e)
         {
+            _sourceMode = !_sourceMode;
             foreach (Control ppi in this.panelEdit.Controls)
             {
                 if (ppi != btnToggleDesignMode)
@@ -683,7 +698,6 @@ namespace SelnoVo
                 html.body.innerHTML = html.body.innerText;
                 htmlHost.BringToFront();
             }
-            _sourceMode = !_sourceMode;
         }
 
         private void HtmlEditor_Load(object sender, EventArgs e)
@@ -939,11 +953,11 @@ namespace SelnoVo
             {
                 if (this._controlWrapper != null)
                 {
-                    _controlWrapper.SmartScrollbar -= new EventHandler(_controlWrapper_SmartScrollbar);
-                    _controlWrapper.MouseDown -= new MouseEventHandler(_controlWrapper_MouseDown);
+                    _controlWrapper.FlagsChanged -= new EventHandler(_controlWrapper_SmartScrollbar);
+                    _controlWrapper.ContextMenuShowing -= new MouseEventHandler(_controlWrapper_MouseDown);
                     _controlWrapper.KeyUp -= new KeyEventHandler(_controlWrapper_OnKeyUp);
                     _controlWrapper.KeyDown -= new KeyEventHandler(_controlWrapper_OnKeyDown);
-                    _controlWrapper.Detach();
+                    _controlWrapper.Release();
                 }
             }
             if (this.timer1 != null)
@@ -1368,6 +1382,7 @@ namespace SelnoVo
             this.backColorItem.GlobalItem = false;
             this.backColorItem.Name = "backColorItem";
             this.backColorItem.Text = "foreColorItem";
+            this.backColorItem.Click += new System.EventHandler(this.btnBackColorItem_Click);
             // 
             // btnForeColor
             // 
@@ -1390,6 +1405,7 @@ namespace SelnoVo
             this.foreColorItem.GlobalItem = false;
             this.foreColorItem.Name = "foreColorItem";
             this.foreColorItem.Text = "foreColorItem";
+            this.foreColorItem.Click += new System.EventHandler(this.btnForeColorItem_Click);
             // 
             // btnCleanUp
             // 
