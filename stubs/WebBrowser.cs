@@ -35,7 +35,19 @@ namespace SHDocVw
 		/// <summary>The flags that the UI handler last answered GetHostInfo with.</summary>
 		public uint HostFlags { get; private set; }
 
-		public object ComObject => comObject ?? (comObject = Marshal.GetObjectForIUnknown(Unknown.Create()));
+		public object ComObject
+		{
+			get
+			{
+				if (comObject == null)
+				{
+					IntPtr unknown = Unknown.Create();
+					comObject = Marshal.GetObjectForIUnknown(unknown);
+					Marshal.Release(unknown);
+				}
+				return comObject;
+			}
+		}
 
 		/// <summary>
 		/// Makes a new document and reports it at once; its body appears on the next tick of the
@@ -128,7 +140,8 @@ namespace SHDocVw
 			}
 		}
 
-		// A native object whose vtable holds QueryInterface, AddRef and Release, counting its references.
+		// A native object whose vtable holds QueryInterface, AddRef and Release; it starts with one
+		// reference, its creator's, and frees itself when none is left.
 		private static class Unknown
 		{
 			[UnmanagedFunctionPointer(CallingConvention.StdCall)]
@@ -153,7 +166,7 @@ namespace SHDocVw
 				}
 				IntPtr self = Marshal.AllocHGlobal(2 * IntPtr.Size);
 				Marshal.WriteIntPtr(self, vtable);
-				Marshal.WriteInt32(self, IntPtr.Size, 0);
+				Marshal.WriteInt32(self, IntPtr.Size, 1);
 				return self;
 			}
 
