@@ -443,7 +443,9 @@ namespace Tests
 				Assert.True(editor.IsDisposed);
 				Assert.Null(editor.htmlHost);
 				Assert.Null(host.Field<Timer>("timer1"));
-				handler.Flags = tagDOCHOSTUIFLAG.DOCHOSTUIFLAG_SCROLL_NO;
+				tagPOINT point = new tagPOINT();
+				((IDocHostUIHandler) handler).ShowContextMenu(0, ref point, null, null);
+				Assert.False(host.Field<ContextMenuStrip>("contextMenuEdit").Visible);
 			}
 		}
 	}
