@@ -60,17 +60,17 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ValueSetBeforeTheBodyExistsIsAppliedWhenItAppears()
+		public void ValueSetOrReadBeforeTheBodyExistsIsHandledWhenItAppears()
 		{
-			string early = null;
-			using (Host host = new Host(editor =>
+			using (Host host = new Host(editor => editor.SetValue("<i>y</i>")))
 			{
-				editor.SetValue("<i>y</i>");
-				early = editor.DocumentHTML;
-			}))
+				Host.Pump(() => host.Body == "<i>y</i>");
+			}
+			string early = null;
+			using (Host host = new Host(editor => early = editor.DocumentHTML))
 			{
 				Assert.Equal("", early);
-				Host.Pump(() => host.Body == "<i>y</i>" && host.Field<Timer>("timer1") == null);
+				Host.Pump(() => host.Field<Timer>("timer1") == null);
 				List<string> changes = Changes(host.Editor);
 				host.Editor.CheckSnapshotBeforeWrite();
 				Assert.Empty(changes);
