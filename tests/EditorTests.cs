@@ -137,10 +137,10 @@ namespace Tests
 			using (Host host = new Host())
 			{
 				HtmlEditor editor = host.Editor;
-				host.Body = "<style>p{}</style><p>Tom &amp; &quot;Jerry&quot;&nbsp;\r\n  &lt;3</p><script>x()</script>";
+				host.Body = "<style>p{}</style><p>Tom &amp; &quot;Jerry&quot;&nbsp;\r\n  &lt;3</p><script>x()</script><hr><b>!</b><HR SIZE=2>";
 				Assert.Equal("", editor.SelectedText);
 				editor.SelectAll();
-				Assert.Equal("<p>Tom & Jerry <3</p>", editor.SelectedHTML);
+				Assert.Equal("<p>Tom & \"Jerry\" <3</p><hr /><b>!</b><hr />", editor.SelectedHTML);
 				editor.SelectedText = "a<b";
 				Assert.Equal("a&lt;b", host.Body);
 				editor.SelectAll();

@@ -601,13 +601,13 @@ namespace SelnoVo
             string text = html;
             text = Regex.Replace(text, @"<style([\W\w]*?)>([\W\w]*?)</style([\W\w]*?)>", string.Empty, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"<script([\W\w]*?)>([\W\w]*?)</script([\W\w]*?)>", string.Empty, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-            text = Regex.Replace(text, @"\&nbsp;|\&\#160;", string.Empty, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+            text = Regex.Replace(text, @"\&nbsp;|\&\#160;", " ", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             // convert ‘ and ’ into '
             text = Regex.Replace(text, @"\&lsquo;|\&rsquo;|‘|’", "'", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"\&ldquo;|\&rdquo;|“|”", "\"", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
             text = Regex.Replace(text, @"\&\#8226;", "·", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-            text = Regex.Replace(text, @"\&quot;|\&\#34;", string.Empty, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+            text = Regex.Replace(text, @"\&quot;|\&\#34;", "\"", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"\&\#38;|\&amp;", "&", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"\&\#60;|\&lt;", "<", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"\&\#62;|\&gt;", ">", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
@@ -618,9 +618,9 @@ namespace SelnoVo
             text = Regex.Replace(text, @"\&\#8482;|\&trade;", "™", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"\&\#916;|\&Delta;", "Δ", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"\&\#8226;|\&bull;", "•", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-            text = Regex.Replace(text, @"<hr(.[^>]*)>", "<hr />", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+            text = Regex.Replace(text, @"<hr([^>]*)>", "<hr />", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"<img(.[^>]*)>", new MatchEvaluator(ImgTagMatchEvaluator), RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
-            text = Regex.Replace(text, @"<hr(.[^>]*)>", new MatchEvaluator(HrTagMatchEvaluator), RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+            text = Regex.Replace(text, @"<hr([^>]*)>", new MatchEvaluator(HrTagMatchEvaluator), RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             text = Regex.Replace(text, @"\s+", " ", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
             return text;
         }
@@ -631,7 +631,7 @@ namespace SelnoVo
         }
         private string HrTagMatchEvaluator(Match m)
         {
-            return string.Format("<{0} {1}", m.Groups["tag"].Value, m.Groups["property"].Value.ToLower());
+            return string.Format("<hr{0}>", m.Groups[1].Value.ToLower());
         }
 
         #endregion
