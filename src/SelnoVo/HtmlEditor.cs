@@ -179,6 +179,8 @@ namespace SelnoVo
                     if (html.body == null)
                     {
                         #region timer2 to wait for browser loading complete
+                        if (timer2 != null)
+                            timer2.Dispose();
                         timer2 = new Timer();
                         timer2.Interval = 100;
                         timer2.Tick += new EventHandler(timer2_Tick);
