@@ -17,6 +17,7 @@ namespace SHDocVw
 	{
 		private const int WM_KEYDOWN = 0x0100;
 		private const int WM_KEYUP = 0x0101;
+		private const int WM_CHAR = 0x0102;
 		private HTMLDocumentClass document;
 		private object comObject;
 
@@ -112,7 +113,7 @@ namespace SHDocVw
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
-			if (!char.IsControl(e.KeyChar) && document != null && document.Editable)
+			if (!Translate(WM_CHAR, (Keys) e.KeyChar) && !char.IsControl(e.KeyChar) && document != null && document.Editable)
 			{
 				IHTMLTxtRange range = (IHTMLTxtRange) document.selection.createRange();
 				range.text = e.KeyChar.ToString();

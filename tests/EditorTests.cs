@@ -339,19 +339,21 @@ namespace Tests
 				editor.CheckHighlighter += (sender, e) => events.Add("highlight");
 				editor.PropertyChanged += (sender, e) => events.Add(e.PropertyName);
 				host.Type("a");
-				Assert.Equal(new[] { "down A", "up A", "press A", "HtmlText", "highlight" }, events);
+				Assert.Equal(new[] { "down A", "press a", "up A", "HtmlText", "highlight" }, events);
 				Assert.Equal("a", host.Body);
 
 				editor.HTMLDesignMode = false;
 				events.Clear();
 				host.Message(0x101, 0x42);
-				Assert.Equal(new[] { "up B", "press B", "highlight" }, events);
+				Assert.Equal(new[] { "up B", "highlight" }, events);
 
 				editor.HTMLDesignMode = true;
-				typeof(HtmlEditor).GetField("NormalClipboardText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(editor, "z");
+				typeof(HtmlEditor).GetField("NormalClipboardText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(editor, "50%");
+				int failedPastes = System.IO.Directory.GetFiles(".", "wrong_paste_*").Length;
 				host.Message(0x100, 0x11);
 				host.Message(0x101, 0x11);
 				Assert.Equal("", host.Field<string>("NormalClipboardText"));
+				Assert.Equal(failedPastes, System.IO.Directory.GetFiles(".", "wrong_paste_*").Length);
 			}
 		}
 

@@ -141,11 +141,14 @@ namespace A
                         this.editor.Paste_after_close();
                     }
                     this.OnKeyUp((Keys) ((int) msg.wParam));
-                    this.OnKeyPress(Convert.ToChar(msg.wParam));
                     if (this.editor != null)
                     {
                         this.editor.OnCheckHighlighter();
                     }
+                    break;
+
+                case 0x102:
+                    this.OnKeyPress(Convert.ToChar(msg.wParam));
                     break;
 
                 default:

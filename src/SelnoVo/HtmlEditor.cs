@@ -76,6 +76,7 @@ namespace SelnoVo
                 _controlWrapper.ContextMenuShowing += new MouseEventHandler(_controlWrapper_MouseDown);
                 _controlWrapper.KeyUp += new KeyEventHandler(_controlWrapper_OnKeyUp);
                 _controlWrapper.KeyDown += new KeyEventHandler(_controlWrapper_OnKeyDown);
+                _controlWrapper.KeyPress += new KeyPressEventHandler(_controlWrapper_OnKeyPress);
             }
         }
 
@@ -399,11 +400,9 @@ namespace SelnoVo
 
         private void DoSendKeys(string clp_text)
         {
-            StringBuilder text = new StringBuilder(clp_text);
+            StringBuilder text = new StringBuilder(Regex.Replace(clp_text, "[{}]", "{$0}"));
             text.Replace("%", "{%}");
             text.Replace("^", "{^}");
-            text.Replace("{", "{{}");
-            text.Replace("}", "{}}");
             text.Replace("(", "{(}");
             text.Replace(")", "{)}");
             text.Replace("+", "{+}");
@@ -873,6 +872,15 @@ namespace SelnoVo
             }
         }
 
+        private void _controlWrapper_OnKeyPress(object sender, KeyPressEventArgs e)
+        {
+            //Do for VB
+            if (KeyPress != null)
+            {
+                KeyPress(this, e);
+            }
+        }
+
         private void _controlWrapper_MouseDown(object sender, MouseEventArgs e)
         {
             undoMenuItem.Enabled = CanUndo();
@@ -905,12 +913,6 @@ namespace SelnoVo
             if (KeyUp != null)
             {
                 KeyUp(this, e);
-            }
-            //Do for VB
-            if (KeyPress != null)
-            {
-                System.Windows.Forms.KeyPressEventArgs args = new KeyPressEventArgs(Convert.ToChar(e.KeyValue));
-                KeyPress(this, args);
             }
             //Update the html
             if (_htmlDesignMode)
@@ -959,6 +961,7 @@ namespace SelnoVo
                     _controlWrapper.ContextMenuShowing -= new MouseEventHandler(_controlWrapper_MouseDown);
                     _controlWrapper.KeyUp -= new KeyEventHandler(_controlWrapper_OnKeyUp);
                     _controlWrapper.KeyDown -= new KeyEventHandler(_controlWrapper_OnKeyDown);
+                    _controlWrapper.KeyPress -= new KeyPressEventHandler(_controlWrapper_OnKeyPress);
                     _controlWrapper.Release();
                 }
             }
