@@ -1,6 +1,6 @@
 /*
- * Gives the resource names that A/Resources.cs asks for by number. The names stay hidden: each
- * is the number itself as decimal text, the name under which A/Resources.resx holds it.
+ * Gives the resource names that Resources.cs asks for by number. The names stay hidden: each
+ * is the number itself as decimal text, the name under which Resources.resx holds it.
  */
 internal static class c1fd062773b329f31a0e77b629cf105f1
 {
