@@ -22,7 +22,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x16b0), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x16b0), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -31,7 +31,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x16dd), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x16dd), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -40,7 +40,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1716), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1716), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -49,7 +49,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x174f), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x174f), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -67,7 +67,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1786), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1786), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -76,7 +76,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1793), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1793), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -85,7 +85,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0xb35), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0xb35), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -94,7 +94,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17a2), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17a2), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -103,7 +103,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17af), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17af), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -112,7 +112,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17be), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17be), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -121,7 +121,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17c7), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17c7), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -130,7 +130,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17dc), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17dc), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -139,7 +139,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17e5), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17e5), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -148,7 +148,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17f2), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17f2), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -157,7 +157,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x17f9), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x17f9), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -166,7 +166,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1804), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1804), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -175,7 +175,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1823), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1823), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -184,7 +184,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1828), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1828), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -193,7 +193,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1839), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1839), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -202,7 +202,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1858), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1858), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -211,7 +211,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1869), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1869), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -220,7 +220,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1880), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1880), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -229,7 +229,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1889), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1889), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -238,7 +238,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x18a6), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x18a6), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -247,7 +247,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x18c5), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x18c5), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -256,7 +256,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x18d8), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x18d8), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -265,7 +265,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x18e3), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x18e3), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -274,7 +274,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x18f2), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x18f2), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -286,7 +286,7 @@ namespace SelnoVo.Properties
             {
                 if (ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager manager = new ResourceManager(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1669), typeof(Resources).Assembly);
+                    ResourceManager manager = new ResourceManager(ResourceNames.Get(0x1669), typeof(Resources).Assembly);
                     resourceMan = manager;
                 }
                 return resourceMan;
@@ -297,7 +297,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x18fb), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x18fb), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -306,7 +306,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1916), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1916), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -315,7 +315,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x191d), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x191d), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -324,7 +324,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1924), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1924), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -333,7 +333,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1935), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1935), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -342,7 +342,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x194a), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x194a), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -351,7 +351,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x195d), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x195d), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
@@ -360,7 +360,7 @@ namespace SelnoVo.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject(c1fd062773b329f31a0e77b629cf105f1.c07adfa34cda09488d331154b58cbf106(0x1966), resourceCulture);
+                object obj2 = ResourceManager.GetObject(ResourceNames.Get(0x1966), resourceCulture);
                 return (Bitmap) obj2;
             }
         }
