@@ -102,12 +102,12 @@ namespace A
         {
             switch (msg.message)
             {
-                case 0x100:
-                    if (msg.wParam == 0x11)
+                case SelnoVo.PInvoke.WM_KEYDOWN:
+                    if ((Keys) msg.wParam == Keys.ControlKey)
                     {
                         this.controlPressed = true;
                     }
-                    if (this.controlPressed && (msg.wParam == 0x58))
+                    if (this.controlPressed && ((Keys) msg.wParam == Keys.X))
                     {
                         if (!this.editor.canCopyPasteNormally)
                         {
@@ -115,7 +115,7 @@ namespace A
                             return;
                         }
                     }
-                    if (this.controlPressed && (msg.wParam == 0x43))
+                    if (this.controlPressed && ((Keys) msg.wParam == Keys.C))
                     {
                         if (!this.editor.canCopyPasteNormally)
                         {
@@ -123,7 +123,7 @@ namespace A
                             return;
                         }
                     }
-                    if (this.controlPressed && (msg.wParam == 0x56))
+                    if (this.controlPressed && ((Keys) msg.wParam == Keys.V))
                     {
                         if (!this.editor.canCopyPasteNormally)
                         {
@@ -131,23 +131,23 @@ namespace A
                             return;
                         }
                     }
-                    this.OnKeyDown((Keys) ((int) msg.wParam));
+                    this.OnKeyDown((Keys) msg.wParam);
                     break;
 
-                case 0x101:
-                    if (msg.wParam == 0x11)
+                case SelnoVo.PInvoke.WM_KEYUP:
+                    if ((Keys) msg.wParam == Keys.ControlKey)
                     {
                         this.controlPressed = false;
                         this.editor.Paste_after_close();
                     }
-                    this.OnKeyUp((Keys) ((int) msg.wParam));
+                    this.OnKeyUp((Keys) msg.wParam);
                     if (this.editor != null)
                     {
                         this.editor.OnCheckHighlighter();
                     }
                     break;
 
-                case 0x102:
+                case SelnoVo.PInvoke.WM_CHAR:
                     this.OnKeyPress(Convert.ToChar(msg.wParam));
                     break;
 
@@ -183,7 +183,7 @@ namespace A
         {
             if (this.editor.ActiveControl != this.editor.htmlHost)
             {
-                bool flag = this.editor.htmlHost.Focus();
+                this.editor.htmlHost.Focus();
                 this.editor.html.focus();
             }
             if (this.keyPress != null)
