@@ -2,16 +2,10 @@ namespace A
 {
     using System;
     using System.Runtime.InteropServices;
-    using System.Threading;
     using System.Windows.Forms;
 
     internal class EditorUIHandler : MsHtmHstInterop.IDocHostUIHandler
     {
-        private MouseEventHandler contextMenuShowing;
-        private KeyEventHandler keyUp;
-        private KeyEventHandler keyDown;
-        private KeyPressEventHandler keyPress;
-        private EventHandler flagsChanged;
         private SelnoVo.HtmlEditor editor;
         private MsHtmHstInterop.tagDOCHOSTUIFLAG flags;
         private bool controlPressed;
@@ -37,10 +31,10 @@ namespace A
 
         private void OnShowContextMenu(int x, int y)
         {
-            if (this.contextMenuShowing != null)
+            if (this.ContextMenuShowing != null)
             {
                 MouseEventArgs e = new MouseEventArgs(MouseButtons.Right, 1, x, y, 0);
-                this.contextMenuShowing(this, e);
+                this.ContextMenuShowing(this, e);
             }
         }
 
@@ -172,10 +166,10 @@ namespace A
                 this.editor.htmlHost.Focus();
                 this.editor.html.focus();
             }
-            if (this.keyDown != null)
+            if (this.KeyDown != null)
             {
                 KeyEventArgs e = new KeyEventArgs(keys);
-                this.keyDown(this, e);
+                this.KeyDown(this, e);
             }
         }
 
@@ -186,181 +180,31 @@ namespace A
                 this.editor.htmlHost.Focus();
                 this.editor.html.focus();
             }
-            if (this.keyPress != null)
+            if (this.KeyPress != null)
             {
                 KeyPressEventArgs e = new KeyPressEventArgs(keyChar);
-                this.keyPress(this, e);
+                this.KeyPress(this, e);
             }
         }
 
         private void OnKeyUp(Keys keys)
         {
-            if (this.keyUp != null)
+            if (this.KeyUp != null)
             {
                 KeyEventArgs e = new KeyEventArgs(keys);
-                this.keyUp(this, e);
+                this.KeyUp(this, e);
             }
         }
 
-        public event MouseEventHandler ContextMenuShowing
-        {
-            add
-            {
-                MouseEventHandler current = this.contextMenuShowing;
-                while (true)
-                {
-                    MouseEventHandler objA = current;
-                    object obj2 = Delegate.Combine(objA, value);
-                    current = Interlocked.CompareExchange<MouseEventHandler>(ref this.contextMenuShowing, (MouseEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-            remove
-            {
-                MouseEventHandler current = this.contextMenuShowing;
-                while (true)
-                {
-                    MouseEventHandler objA = current;
-                    object obj2 = Delegate.Remove(objA, value);
-                    current = Interlocked.CompareExchange<MouseEventHandler>(ref this.contextMenuShowing, (MouseEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-        }
+        public event MouseEventHandler ContextMenuShowing;
 
-        public event KeyEventHandler KeyUp
-        {
-            add
-            {
-                KeyEventHandler current = this.keyUp;
-                while (true)
-                {
-                    KeyEventHandler objA = current;
-                    object obj2 = Delegate.Combine(objA, value);
-                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyUp, (KeyEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-            remove
-            {
-                KeyEventHandler current = this.keyUp;
-                while (true)
-                {
-                    KeyEventHandler objA = current;
-                    object obj2 = Delegate.Remove(objA, value);
-                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyUp, (KeyEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-        }
+        public event KeyEventHandler KeyUp;
 
-        public event KeyEventHandler KeyDown
-        {
-            add
-            {
-                KeyEventHandler current = this.keyDown;
-                while (true)
-                {
-                    KeyEventHandler objA = current;
-                    object obj2 = Delegate.Combine(objA, value);
-                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyDown, (KeyEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-            remove
-            {
-                KeyEventHandler current = this.keyDown;
-                while (true)
-                {
-                    KeyEventHandler objA = current;
-                    object obj2 = Delegate.Remove(objA, value);
-                    current = Interlocked.CompareExchange<KeyEventHandler>(ref this.keyDown, (KeyEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-        }
+        public event KeyEventHandler KeyDown;
 
-        public event KeyPressEventHandler KeyPress
-        {
-            add
-            {
-                KeyPressEventHandler current = this.keyPress;
-                while (true)
-                {
-                    KeyPressEventHandler objA = current;
-                    object obj2 = Delegate.Combine(objA, value);
-                    current = Interlocked.CompareExchange<KeyPressEventHandler>(ref this.keyPress, (KeyPressEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-            remove
-            {
-                KeyPressEventHandler current = this.keyPress;
-                while (true)
-                {
-                    KeyPressEventHandler objA = current;
-                    object obj2 = Delegate.Remove(objA, value);
-                    current = Interlocked.CompareExchange<KeyPressEventHandler>(ref this.keyPress, (KeyPressEventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-        }
+        public event KeyPressEventHandler KeyPress;
 
-        public event EventHandler FlagsChanged
-        {
-            add
-            {
-                EventHandler current = this.flagsChanged;
-                while (true)
-                {
-                    EventHandler objA = current;
-                    object obj2 = Delegate.Combine(objA, value);
-                    current = Interlocked.CompareExchange<EventHandler>(ref this.flagsChanged, (EventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-            remove
-            {
-                EventHandler current = this.flagsChanged;
-                while (true)
-                {
-                    EventHandler objA = current;
-                    object obj2 = Delegate.Remove(objA, value);
-                    current = Interlocked.CompareExchange<EventHandler>(ref this.flagsChanged, (EventHandler) obj2, objA);
-                    if (ReferenceEquals(current, objA))
-                    {
-                        return;
-                    }
-                }
-            }
-        }
+        public event EventHandler FlagsChanged;
 
         public MsHtmHstInterop.tagDOCHOSTUIFLAG Flags
         {
@@ -369,9 +213,9 @@ namespace A
             set
             {
                 this.flags = value;
-                if (this.flagsChanged != null)
+                if (this.FlagsChanged != null)
                 {
-                    this.flagsChanged(this, EventArgs.Empty);
+                    this.FlagsChanged(this, EventArgs.Empty);
                 }
             }
         }
