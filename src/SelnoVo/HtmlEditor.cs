@@ -24,7 +24,7 @@ namespace SelnoVo
 {
     [ClassInterface(ClassInterfaceType.AutoDispatch)]
     [ComVisible(true)]
-    [Designer("System.Windwos.Forms.Design.AxDesigner", "System.Design")]
+    [Designer("System.Windows.Forms.Design.AxDesigner", "System.Design")]
     [ComplexBindingProperties("DataSource", "DataMember")]
     [PermissionSet(SecurityAction.LinkDemand, Name = "FullTrust"),
     PermissionSet(SecurityAction.InheritanceDemand, Name = "FullTrust")]
