@@ -646,7 +646,6 @@ namespace SelnoVo
             {
                 LoadFonts();
                 LoadFontSizes();
-                System.Drawing.Rectangle rect = new System.Drawing.Rectangle(0, 0, 15, 15);
             }
         }
 
@@ -973,7 +972,7 @@ namespace SelnoVo
                 this.timer1 = null;
             }
 
-            int cnt = Marshal.ReleaseComObject(htmlHost.Ole);
+            Marshal.ReleaseComObject(htmlHost.Ole);
             if (htmlHost != null)
             {
                 htmlHost.Dispose();
