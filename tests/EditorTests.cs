@@ -344,14 +344,14 @@ namespace Tests
 
 				editor.HTMLDesignMode = false;
 				events.Clear();
-				host.Message(0x101, 0x42);
+				host.Message(PInvoke.WM_KEYUP, (int) Keys.B);
 				Assert.Equal(new[] { "up B", "highlight" }, events);
 
 				editor.HTMLDesignMode = true;
 				typeof(HtmlEditor).GetField("NormalClipboardText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(editor, "50%");
 				int failedPastes = System.IO.Directory.GetFiles(".", "wrong_paste_*").Length;
-				host.Message(0x100, 0x11);
-				host.Message(0x101, 0x11);
+				host.Message(PInvoke.WM_KEYDOWN, (int) Keys.ControlKey);
+				host.Message(PInvoke.WM_KEYUP, (int) Keys.ControlKey);
 				Assert.Equal("", host.Field<string>("NormalClipboardText"));
 				Assert.Equal(failedPastes, System.IO.Directory.GetFiles(".", "wrong_paste_*").Length);
 			}

@@ -62,9 +62,9 @@ namespace Tests
 			foreach (char c in text)
 			{
 				int key = char.ToUpperInvariant(c);
-				Message(0x100, key);
-				Message(0x102, c);
-				Message(0x101, key);
+				Message(PInvoke.WM_KEYDOWN, key);
+				Message(PInvoke.WM_CHAR, c);
+				Message(PInvoke.WM_KEYUP, key);
 			}
 		}
 
